@@ -12,10 +12,11 @@ namespace ResetPasswordProBurner.Tests
         public void GetDriveListGivesTheDrivesOfTheRequestedKindInOrder()
         {
             var creator = new MainPRPCreator();
+            DriveInfo[] drives = DriveInfo.GetDrives();
 
             foreach (WtDriveTypes kind in Enum.GetValues(typeof(WtDriveTypes)))
             {
-                var expected = DriveInfo.GetDrives()
+                var expected = drives
                     .Where(d => d.DriveType.ToString() == kind.ToString())
                     .Select(d => d.Name)
                     .ToList();
