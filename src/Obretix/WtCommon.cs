@@ -48,10 +48,13 @@ namespace Obretix
 
             try
             {
-                ManagementObjectSearcher mbs = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_Processor");
-                foreach (ManagementObject mo in mbs.Get())
+                using (ManagementObjectSearcher mbs = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_Processor"))
+                using (ManagementObjectCollection moc = mbs.Get())
                 {
-                    ID = mo["ProcessorId"].ToString();
+                    foreach (ManagementObject mo in moc)
+                    {
+                        ID = mo["ProcessorId"].ToString();
+                    }
                 }
             }
             catch (Exception)

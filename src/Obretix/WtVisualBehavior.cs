@@ -27,7 +27,7 @@ namespace Obretix
         /// </summary>
         public static void SetImageSourceFromResource(ImageBrush imageBrush, string resource)
         {
-            Uri uriOfImage = new Uri(@"pack://application:,,/" + resource);
+            Uri uriOfImage = new Uri(@"pack://application:,,,/" + resource);
             BitmapImage image = new BitmapImage(uriOfImage);
             imageBrush.ImageSource = image;
         }
