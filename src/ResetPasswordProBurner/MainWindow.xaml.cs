@@ -43,11 +43,11 @@ namespace ResetPasswordProBurner
 
         private WtDriveTypes driveType;
 
-        private MainPRPCreator mainPRPСreator;
+        private MainPRPCreator mainPRPCreator;
 
         public MainWindow()
         {
-            this.mainPRPСreator = new MainPRPCreator();
+            this.mainPRPCreator = new MainPRPCreator();
 
             this.isActivationRunned = false;
             this.isBurnRunned = false;
@@ -117,12 +117,12 @@ namespace ResetPasswordProBurner
 
         private void BuyLicensesButton_Click(object sender, RoutedEventArgs e)
         {
-            this.mainPRPСreator.BuyLicenseRedirector();
+            this.mainPRPCreator.BuyLicenseRedirector();
         }
 
         private void ContactAndHelpButton_Click(object sender, RoutedEventArgs e)
         {
-            this.mainPRPСreator.ContactAndHelpRedirector();
+            this.mainPRPCreator.ContactAndHelpRedirector();
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace ResetPasswordProBurner
                         {
                             if (Messenger.ShowMessageOkCancel(MessageYesNoType.ReadyForBootDiskCreating))
                             {
-                                this.mainPRPСreator.BurnBootCDDVD(prepareComboBox.SelectedItem.ToString());
+                                this.mainPRPCreator.BurnBootCDDVD(prepareComboBox.SelectedItem.ToString());
                             }
                         }
                         break;
@@ -160,7 +160,7 @@ namespace ResetPasswordProBurner
                         {
                             if (Messenger.ShowMessageOkCancel(MessageYesNoType.ReadyForBootDiskCreating))
                             {
-                                this.mainPRPСreator.BurnBootUSB(prepareComboBox.SelectedItem.ToString());
+                                this.mainPRPCreator.BurnBootUSB(prepareComboBox.SelectedItem.ToString());
                             }
                         }
                         break;
@@ -186,7 +186,7 @@ namespace ResetPasswordProBurner
             try
             {
                 // Uses the field this.driveType, so the field must be set before calling.
-                List<string> driveList = this.mainPRPСreator.GetDriveList(this.driveType);
+                List<string> driveList = this.mainPRPCreator.GetDriveList(this.driveType);
                 if (driveList.Count > 0)
                 {
                     for (int i = 0; i < driveList.Count; i++)
