@@ -13,7 +13,7 @@ namespace Obretix
         /// <summary>
         /// Returns every logical drive root, of any type, in the order the system reports them.
         /// </summary>
-        public static List<string> GeyAllDrives()
+        public static List<string> GetAllDrives()
         {
             string[] drivesArray = Environment.GetLogicalDrives();
             var list = new List<string>();
